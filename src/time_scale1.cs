@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// This class has no fields or logic of its own.
+/// </summary>
+public class time_scale1 : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
