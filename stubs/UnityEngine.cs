@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine, UnityEngine.UI, UnityEngine.SceneManagement). The engine is not
 // rebuilt: these are only the members the scripts of src/ call, plus Application.Frame (the player loop),
-// Input.Press and new Collision(other), with which the start does the engine's part.
+// Input.Press and new Collision(other), with which the start does the engine's part, and PlayerPrefs.DeleteAll,
+// with which each test starts from no save.
 using System.Reflection;
 
 namespace UnityEngine
@@ -142,6 +143,7 @@ namespace UnityEngine
 
         public static int GetInt(string key, int defaultValue) => ints.GetValueOrDefault(key, defaultValue);
         public static void SetInt(string key, int value) => ints[key] = value;
+        public static void DeleteAll() => ints.Clear();
     }
 
     public enum KeyCode { P }
