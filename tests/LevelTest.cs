@@ -1,4 +1,6 @@
+using Invector.CharacterController;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The stand-in engine is static: one test at a time.
@@ -20,8 +22,7 @@ public abstract class LevelTest
         panels = canvas.GetComponent<panels_script>();
     }
 
-    protected Invector.CharacterController.vThirdPersonController Controller =>
-        player.GetComponent<Invector.CharacterController.vThirdPersonController>();
+    protected vThirdPersonController Controller => player.GetComponent<vThirdPersonController>();
 
-    protected static bool Interactable(GameObject button) => button.GetComponent<UnityEngine.UI.Button>().interactable;
+    protected static bool Interactable(GameObject button) => button.GetComponent<Button>().interactable;
 }

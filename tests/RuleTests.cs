@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 /// <summary>The rules and branches the jobs rest on.</summary>
@@ -10,7 +11,7 @@ public class RuleTests : LevelTest
         panels.enabled = false;
         var obstacle = new GameObject("Obstacle").AddComponent<collision_script>();
         obstacle.canvas = canvas;
-        obstacle.pause = panels.pause.GetComponent<UnityEngine.UI.Button>();
+        obstacle.pause = panels.pause.GetComponent<Button>();
         for (int i = 0; i < 3; i++)
             Level.Hit(obstacle, player);
         Assert.Equal(-30, Controller.maxHealth);
