@@ -18,7 +18,7 @@ public class barrel_script : MonoBehaviour
 
             // Checked before subtracting: from 30, three hits reach 0 and the fourth ends the run.
             if ((collision.
-               gameObject.GetComponent<vThirdPersonController>().maxHealth == 0))
+               gameObject.GetComponent<vThirdPersonController>().maxHealth <= 0))
             {
                 Invoke("Gameover", 0f);
             }

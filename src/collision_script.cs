@@ -20,7 +20,7 @@ public class collision_script : MonoBehaviour
             print(collision.gameObject.name);
 
             if ((collision.
-                gameObject.GetComponent<vThirdPersonController>().maxHealth == 0))
+                gameObject.GetComponent<vThirdPersonController>().maxHealth <= 0))
             {
                 // Invoke finds Gameover by name, so renaming that method stops the call.
                 Invoke("Gameover", 0f);

@@ -27,7 +27,7 @@ public class final_point : MonoBehaviour {
 		
 		Debug.Log(other.gameObject.name);
 		
-		if (other.gameObject.tag == "Player") {
+		if (other.gameObject.tag == "Player" && !IsInvoking ("Complete")) {
 
 			// The pause button is hidden at once, but the completion panel appears only after
 			// invoke_time seconds.
@@ -40,8 +40,7 @@ public class final_point : MonoBehaviour {
 /// </summary>
 public void Complete()
     {
-		// Turning this object off first keeps the trigger from firing again before the panel is
-		// shown.
+		// Turning this object off keeps the trigger from firing again once the panel is shown.
 		gameObject.SetActive (false);
 		canvas.GetComponent<panels_script> ().Level_Complete ();
 	}

@@ -157,12 +157,13 @@ public class panels_script : MonoBehaviour {
 	/// </summary>
 	void Update () {
 
-		timeLeft -= Time.deltaTime;
+		timeLeft -= Time.deltaTime * soldier.GetComponent<vThirdPersonController>().timeScale;
 
 		// Once below zero, this runs every frame and keeps the game-over panel on.
 		if ( timeLeft < 0 ) {
 
 			gameOver_panel.gameObject.SetActive (true);
+			pause.gameObject.SetActive (false);
 
             soldier.GetComponent<vThirdPersonController>().timeScale = 0f;
         }
@@ -173,9 +174,9 @@ public class panels_script : MonoBehaviour {
 		// is_alive makes the health check schedule GameOver only once.
 		if (is_alive) {
 
-            // A maxHealth of 0 also counts as death, because the fence lowers maxHealth rather
-            // than currentHealth.
-            if (soldier.gameObject.GetComponent<vThirdPersonController> ().currentHealth == 0 || soldier.gameObject.GetComponent<vThirdPersonController> ().maxHealth == 0) {
+            // A maxHealth of 0 or below also counts as death, because the fence lowers maxHealth
+            // rather than currentHealth.
+            if (soldier.gameObject.GetComponent<vThirdPersonController> ().currentHealth == 0 || soldier.gameObject.GetComponent<vThirdPersonController> ().maxHealth <= 0) {
 
 				is_alive = false;
 

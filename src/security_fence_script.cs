@@ -25,9 +25,10 @@ public class security_fence_script : MonoBehaviour {
 		if(collision.gameObject.tag == "Player")
 		{
 
-              // Each hit takes 5 from maxHealth, and only a hit landing when it is exactly 0 ends
-              // the game. For example, 100 falls to 0 after 20 hits, and the 21st calls GameOver.
-              if(collision.gameObject.GetComponent<vThirdPersonController>().maxHealth == 0)
+              // Each hit takes 5 from maxHealth, and a hit landing when it is 0 or below turns the
+              // fence off and calls GameOver. From 100, panels_script already ends the game when 20
+              // hits bring it to 0.
+              if(collision.gameObject.GetComponent<vThirdPersonController>().maxHealth <= 0)
             {
 
 				Invoke("GameOver",0f);

@@ -73,6 +73,9 @@ namespace UnityEngine
         public void Invoke(string methodName, float time) =>
             Application.invokes.Add((this, methodName, Application.time + time));
 
+        public bool IsInvoking(string methodName) =>
+            Application.invokes.Any(i => i.target == this && i.method == methodName);
+
         public static void print(object message) => Debug.Log(message);
 
         internal void Call(string methodName, params object[] args) =>

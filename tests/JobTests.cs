@@ -224,6 +224,8 @@ public class JobTests : LevelTest
         panels.Pause();
         Assert.True(panels.pause_panel.activeSelf && !panels.pause.activeSelf);
         Assert.Equal(0, Controller.timeScale);
+        Application.Frame(80);
+        Assert.False(panels.gameOver_panel.activeSelf);
         panels.Resume();
         Assert.True(!panels.pause_panel.activeSelf && panels.pause.activeSelf);
         Assert.Equal(1, Controller.timeScale);

@@ -6,25 +6,44 @@ using Xunit;
 public class RuleTests : LevelTest
 {
     [Fact]
-    public void ObstacleAndFenceEndTheRunOnlyAtExactlyZero()
+    public void HealthBelowZeroEndsTheRun()
     {
         panels.enabled = false;
+        var barrel = new GameObject("Barrel").AddComponent<barrel_script>();
+        barrel.canvas = canvas;
         var obstacle = new GameObject("Obstacle").AddComponent<collision_script>();
         obstacle.canvas = canvas;
         obstacle.pause = panels.pause.GetComponent<Button>();
-        for (int i = 0; i < 3; i++)
-            Level.Hit(obstacle, player);
-        Assert.Equal(-30, Controller.maxHealth);
+        Level.Hit(barrel, player);
+        Level.Hit(barrel, player);
+        Level.Hit(obstacle, player);
+        Assert.Equal(-10, Controller.maxHealth);
+        Level.Hit(obstacle, player);
+        Assert.False(panels.pause.activeSelf);
+        Application.Frame(0.5f);
+        Assert.True(panels.gameOver_panel.activeSelf);
 
+        panels.gameOver_panel.SetActive(false);
+        Level.Hit(barrel, player);
+        Application.Frame(0.5f);
+        Assert.True(panels.gameOver_panel.activeSelf);
+
+        panels.gameOver_panel.SetActive(false);
         Controller.maxHealth = 7;
         var fence = new GameObject("Fence").AddComponent<security_fence_script>();
         fence.canvas = canvas;
         for (int i = 0; i < 3; i++)
             Level.Hit(fence, player);
+        Assert.Equal(-3, Controller.maxHealth);
         Application.Frame(0.5f);
-        Assert.Equal(-8, Controller.maxHealth);
-        Assert.True(fence.gameObject.activeSelf);
-        Assert.False(panels.gameOver_panel.activeSelf);
+        Assert.False(fence.gameObject.activeSelf);
+        Assert.True(panels.gameOver_panel.activeSelf);
+
+        panels.enabled = true;
+        panels.gameOver_panel.SetActive(false);
+        Application.Frame(0.5f);
+        Application.Frame(0.5f);
+        Assert.True(panels.gameOver_panel.activeSelf);
     }
 
     [Fact]
