@@ -159,9 +159,10 @@ public class panels_script : MonoBehaviour {
 
 		timeLeft -= Time.deltaTime * soldier.GetComponent<vThirdPersonController>().timeScale;
 
-		// Once below zero, this runs every frame and keeps the game-over panel on.
+		// Below zero the countdown stops at 0 and the game-over panel shows.
 		if ( timeLeft < 0 ) {
 
+			timeLeft = 0;
 			gameOver_panel.gameObject.SetActive (true);
 			pause.gameObject.SetActive (false);
 
